@@ -19,6 +19,7 @@ public class GetGameControllerValue : MonoBehaviour {
 
 		if(value == Value.state) { text.text = addText + GameController.s.state.ToString(); }
 		if(value == Value.totalScore) { text.text = addText + GameController.s.score; }
+		if(value == Value.totalEnemies) { text.text = addText + GameController.s.totalEnemies; }
 		if(value == Value.totalBall) { text.text = addText + GameController.s.totalBall; }
 		if(value == Value.level) { text.text = addText + GameController.s.level; }
 	}

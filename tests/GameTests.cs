@@ -16,7 +16,7 @@ public class GameTests {
 		Assert.Contains("plays Kick\narmature plays Iddle\n", text);
 		Assert.Contains("[unlocked2, 1], [stars1, 3]\nanalytics: Win Level 1", text);
 		Assert.Contains("animates winUI3", text);
-		Assert.Contains("state: win, totalBall: 2, level: 1", text);
+		Assert.Contains("totalEnemies: 0, state: win, totalBall: 2, level: 1", text);
 		Assert.Contains("analytics: Gameover Level 1", text);
 	}
 
