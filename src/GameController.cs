@@ -53,7 +53,7 @@ public class GameController : MonoBehaviour {
 
 			if(totalEnemies <= 0) {
 
-				calculateStarts();
+				calculateStars();
 				state = State.win;
 
 				// Drops any pending invoke so only this outcome's ad roll stays scheduled.
@@ -78,7 +78,7 @@ public class GameController : MonoBehaviour {
 	}
 
 
-	private void calculateStarts() {
+	private void calculateStars() {
 
 		this.score += this.totalBall * 3000;
 
