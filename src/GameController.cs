@@ -83,7 +83,7 @@ public class GameController : MonoBehaviour {
 		this.score += this.totalBall * 3000;
 
 	    // E.g. a score of 6000 out of 12000 is 50 percent, which gives two stars.
-	    float percentage = ((float)this.score / (float)this.maxPossibleScore) * 100f;
+	    float percentage = ((float)this.score / this.maxPossibleScore) * 100f;
 
 	    if (percentage >= 65.0f) { this.stars = 3; }
 	    else if (percentage < 65.0f && percentage >= 35.0f) { this.stars = 2; }
