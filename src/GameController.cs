@@ -106,13 +106,9 @@ public class GameController : MonoBehaviour {
 	private void showAds() {
 
 		// One outcome in three shows an ad, split evenly between the two networks.
-		int num = Random.Range(0, 3);
+		if(Random.Range(0, 3) == 0) {
 
-		if(num == 0) {
-
-			int num2 = Random.Range(0, 2);
-
-			if(num2 == 0) { ChartboostController.s.showInterstitial(); }
+			if(Random.Range(0, 2) == 0) { ChartboostController.s.showInterstitial(); }
 			else { AdmobController.s.showInterstitial(); }
 		}
 	}
